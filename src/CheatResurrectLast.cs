@@ -1,0 +1,17 @@
+using UnityEngine;
+public class CheatResurrectLast : MonoBehaviour
+{
+  public KeyCode cheatKey = KeyCode.R;
+  // Update is called once per frame
+  void Update()
+  {
+    // GetKeyDown is true only on the frame the key goes down, so holding it revives once.
+    if(Input.GetKeyDown(cheatKey)){
+      // Get broken hearts
+      foreach(TinderCharacter c in TinderCharacterManager.instance.brokenHearts){
+        // Revive them
+        TinderCharacterManager.instance.SetCharacterAvailable(c, true);
+      }
+    }
+  }
+}
