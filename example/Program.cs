@@ -1,4 +1,4 @@
-// Does the engine's part: builds the scene, then runs a frame per input line, its key down.
+// Does the engine's part: builds the scene, runs a frame per input line
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,7 +12,7 @@ var score = new ScoreManager {
 };
 score.happyScoreChanged.AddListener(() => Console.WriteLine("happy couples changed"));
 score.brokenScoreChanged.AddListener(() => Console.WriteLine("broken hearts changed"));
-// The cheat runs before the score, so a revival shows in the same frame
+// Cheat before score, so a revival shows in its frame
 MonoBehaviour[] scripts = { manager, new CheatResurrectLast(), score };
 foreach(var s in scripts) s.SendMessage("Awake");
 foreach(var s in scripts) s.SendMessage("OnEnable");
