@@ -7,8 +7,8 @@ public class CheatResurrectLast : MonoBehaviour
   {
     // GetKeyDown is true only on the frame the key goes down, so holding it revives once.
     if(Input.GetKeyDown(cheatKey)){
-      // Get broken hearts
-      foreach(TinderCharacter c in TinderCharacterManager.instance.brokenHearts){
+      // Get a copy of the broken hearts, as reviving removes them
+      foreach(TinderCharacter c in TinderCharacterManager.instance.brokenHearts.ToArray()){
         // Revive them
         TinderCharacterManager.instance.SetCharacterAvailable(c, true);
       }

@@ -5,11 +5,12 @@ using Xunit;
 // One class: the tests share the manager instance and the key down
 public class GameTests
 {
+  private TinderCharacterManager manager = new TinderCharacterManager();
+  public GameTests() { manager.SendMessage("Awake"); }
+
   [Fact]
   public void ScoreShowsEachCountWithFeedbackOnlyWhenItChanges()
   {
-    var manager = new TinderCharacterManager();
-    manager.SendMessage("Awake");
     var score = new ScoreManager {
       happyCoupleText = new Text(), brokenHeartText = new Text(),
       happyScoreParticles = new ParticleSystem(), brokenHeartParticles = new ParticleSystem()
@@ -36,5 +37,20 @@ public class GameTests
     manager.brokenHearts.Clear();
     score.SendMessage("Update");
     Assert.Equal("1 True 1 1 | 0 False 2 2", State());
+  }
+
+  [Fact]
+  public void CheatKeyRevivesEveryBrokenHeartOnlyInItsFrame()
+  {
+    var hearts = new[] { new TinderCharacter(), new TinderCharacter() };
+    manager.brokenHearts.AddRange(hearts);
+    var cheat = new CheatResurrectLast();
+    Input.keyDown = KeyCode.None;
+    cheat.SendMessage("Update");
+    Assert.Equal(2, manager.brokenHearts.Count);
+    Input.keyDown = KeyCode.R;
+    cheat.SendMessage("Update");
+    Assert.Empty(manager.brokenHearts);
+    Assert.All(hearts, c => Assert.True(c.available));
   }
 }
